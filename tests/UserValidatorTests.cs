@@ -24,9 +24,10 @@ namespace TELDEMEX.Viewer.Service
 		}
 
 		[Fact]
-		public void RefusesWrongPasswordAndMissingOrMalformedSetting()
+		public void RefusesWrongUserOrPasswordAndMissingOrMalformedSetting()
 		{
 			Assert.Null(Validate("viewer/secret", "viewer", "secre"));
+			Assert.Null(Validate("viewer/secret", "other", "secret"));
 			Assert.Null(Validate(null, "viewer", "secret"));
 			Assert.Null(Validate("viewer/secret/x", "viewer", "secret"));
 			Assert.Null(Validate("secret", "viewer", "secret"));

@@ -17,7 +17,7 @@ namespace TELDEMEX.Viewer.Service
 			if (tokens.Length != 2)
 				return null;
 
-			if (!FixedTimeEquals(password, tokens[1]))
+			if (!FixedTimeEquals(username, tokens[0]) || !FixedTimeEquals(password, tokens[1]))
 				return null;
 
 			UserIdentity id = new UserIdentity();
